@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace Fractured_UI
+{
+    public partial class App : Application
+    {
+    }
+}
