@@ -52,17 +52,17 @@ namespace Fractured_UI
         }
         public void FadeOut(DependencyObject Object)
         {
-            DoubleAnimation fadeInAnimation = new DoubleAnimation
+            DoubleAnimation fadeOutAnimation = new DoubleAnimation
             {
                 From = 1, // Starting opacity
                 To = 0, // Ending opacity
                 Duration = new Duration(halfsecond), // Animation duration
             };
 
-            Storyboard.SetTarget(fadeInAnimation, Object);
-            Storyboard.SetTargetProperty(fadeInAnimation, new PropertyPath("Opacity", 1));
+            Storyboard.SetTarget(fadeOutAnimation, Object);
+            Storyboard.SetTargetProperty(fadeOutAnimation, new PropertyPath("Opacity", 1));
 
-            storyboard.Children.Add(fadeInAnimation);
+            storyboard.Children.Add(fadeOutAnimation);
 
             storyboard.Begin();
         }
