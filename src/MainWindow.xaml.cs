@@ -139,7 +139,7 @@ namespace Fractured_UI
             {
                 To = 0,
                 From = 1,
-                Duration = TimeSpan.FromMilliseconds(500),
+                Duration = halfsecond,
                 EasingFunction = new QuadraticEase()
             };
             // Runs on Image directly, outside the shared storyboard, so it does not restart the
