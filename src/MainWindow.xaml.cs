@@ -69,15 +69,15 @@ namespace Fractured_UI
 
 
         /// <summary>
-        /// Get is the start margin and Set the end margin; the slide takes one second with the
+        /// Slides the margin from StartMargin to EndMargin; the slide takes one second with the
         /// quartic ease.
         /// </summary>
-        public void ObjectShiftPos(DependencyObject Object, Thickness Get, Thickness Set)
+        public void ObjectShiftPos(DependencyObject Object, Thickness StartMargin, Thickness EndMargin)
         {
             ThicknessAnimation animation = new ThicknessAnimation
             {
-                From = Get,
-                To = Set,
+                From = StartMargin,
+                To = EndMargin,
                 Duration = second,
                 EasingFunction = Smooth // Set the desired easing function
             };
