@@ -115,14 +115,14 @@ namespace Fractured_UI
             BorderWidthAnimation.To = 800;
             BorderWidthAnimation.Duration = second;
             BorderWidthAnimation.EasingFunction = Smooth;
-            MainBorder.BeginAnimation(FrameworkElement.WidthProperty, WidthAnimation);
+            MainBorder.BeginAnimation(FrameworkElement.WidthProperty, BorderWidthAnimation);
 
             DoubleAnimation BorderHeightAnimation = new DoubleAnimation();
             BorderHeightAnimation.From = 0;
             BorderHeightAnimation.To = 425;
             BorderHeightAnimation.Duration = second;
             BorderHeightAnimation.EasingFunction = Smooth;
-            MainBorder.BeginAnimation(FrameworkElement.HeightProperty, HeightAnimation);
+            MainBorder.BeginAnimation(FrameworkElement.HeightProperty, BorderHeightAnimation);
         }
         private async void loaded(object sender, RoutedEventArgs e)
         {
